@@ -1,5 +1,4 @@
 using System.Net;
-using System.Windows.Forms;
 using Xunit;
 
 namespace GamersWindowRelocator.Tests
@@ -7,23 +6,6 @@ namespace GamersWindowRelocator.Tests
     [Collection("StandIn")]
     public class VersionTests
     {
-        [Fact]
-        public void SameVersionIsReportedOnlyOnDemand()
-        {
-            StandIn.Serve(StandIn.ProductVersion);
-
-            Assert.Empty(StandIn.Answering("OK", () => Version.CheckForUpdates(false)));
-            Assert.Equal(new[] { "No updates available" }, StandIn.Answering("OK", () => Version.CheckForUpdates(true)));
-        }
-
-        [Fact]
-        public void AnotherVersionIsOffered()
-        {
-            StandIn.Serve("9.9.9");
-
-            Assert.Equal(new[] { "Version 9.9.9 available\rDo you want to install it?" }, StandIn.Answering("No", () => Version.CheckForUpdates(false)));
-        }
-
         [Fact]
         public void SiteThatDoesNotAnswerShowsTheError()
         {

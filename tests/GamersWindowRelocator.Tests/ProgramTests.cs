@@ -20,8 +20,13 @@ namespace GamersWindowRelocator.Tests
             Timer started = new Timer { Interval = 100 };
             started.Tick += (s, e) =>
             {
+                form = Application.OpenForms.OfType<MainForm>().SingleOrDefault();
+                // Waits until the window is shown and has checked for updates.
+                if (form == null || StandIn.Calls().Length == before)
+                {
+                    return;
+                }
                 started.Dispose();
-                form = Application.OpenForms.OfType<MainForm>().Single();
                 Application.OnThreadException(new InvalidOperationException("Something broke"));
                 form.Close();
             };

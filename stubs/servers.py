@@ -46,8 +46,7 @@ class Handler(BaseHTTPRequestHandler):
 
     def do_POST(self):
         request = ET.fromstring(self.rfile.read(int(self.headers["Content-Length"])))
-        header = request.find("{%s}Header" % SOAP)
-        credencial = next((e for e in (header if header is not None else []) if local(e.tag) == "Credencial"), None)
+        credencial = request.find("{%s}Header/{*}Credencial" % SOAP)
         call = request.find("{%s}Body" % SOAP)[0]
         operation = local(call.tag)
         if credencial is None or operation not in OPERATIONS:

@@ -137,6 +137,7 @@ namespace GamersWindowRelocator
                         ventanas.Add(procesos[x].MainWindowHandle.ToInt64(), title);
                     }
                 }
+                procesos[x].Dispose();
             }
             return ventanas;
         }
@@ -183,13 +184,14 @@ namespace GamersWindowRelocator
             Screen[] salvapantallas = Screen.AllScreens;
             // Fallback screen if the list is searched without finding a closer one.
             Screen principal = salvapantallas[0];
+            Point centro = new Point((info.rcWindow.Left + info.rcWindow.Right) / 2, (info.rcWindow.Top + info.rcWindow.Bottom) / 2);
             foreach (Screen pantalla in salvapantallas)
             {
-                // Nearest screen is the one whose top-left corner is closest to the window's
-                // top-left corner.
+                // Nearest screen is the one closest to the window's centre; the screen that holds
+                // the centre is at distance zero.
                 distancia = Math.Sqrt(
-                    Math.Pow(info.rcWindow.Left - pantalla.Bounds.Left, 2.0) +
-                    Math.Pow(info.rcWindow.Top - pantalla.Bounds.Top, 2.0)
+                    Math.Pow(Math.Max(0, Math.Max(pantalla.Bounds.Left - centro.X, centro.X - pantalla.Bounds.Right)), 2.0) +
+                    Math.Pow(Math.Max(0, Math.Max(pantalla.Bounds.Top - centro.Y, centro.Y - pantalla.Bounds.Bottom)), 2.0)
                     );
                 if (distancia < distanciaMinima)
                 {
@@ -205,23 +207,20 @@ namespace GamersWindowRelocator
             int posY = principal.Bounds.Top - System.Math.Abs(info.rcClient.Top - info.rcWindow.Top);
             int height = info.rcWindow.Bottom - info.rcWindow.Top;
             int width = info.rcWindow.Right - info.rcWindow.Left;
-            // The hidden-title move happens only when both coordinates differ from the hidden
-            // position.
-            if ((posX != info.rcWindow.Left) && (posY != info.rcWindow.Top))  // si ya esta marcada para no tener bordes, no tenemos que desalinear los bordes visibles
+            // The hidden-title move happens when either coordinate differs from the hidden
+            // position; with the title visible the window goes to the screen's corner.
+            if ((posX != info.rcWindow.Left) || (posY != info.rcWindow.Top))  // si ya esta marcada para no tener bordes, no tenemos que desalinear los bordes visibles
             {
                 if (tituloNoVisible)
                 {
                     WinAPI.MoveWindow(handle, posX, posY, width, height, true);
                 }						
             }
-            else if ((posX == info.rcWindow.Left) && (posY == info.rcWindow.Top))  // si los bordes no estan ocultos, alineamos con los bordes transvesales
+            if (!tituloNoVisible)  // si los bordes no estan ocultos, alineamos con los bordes transvesales
             {
-                if (!tituloNoVisible)
-                {
-					posX = principal.Bounds.Left;
-					posY = principal.Bounds.Top;
-					WinAPI.MoveWindow(handle, posX, posY, width, height, true);
-                }
+				posX = principal.Bounds.Left;
+				posY = principal.Bounds.Top;
+				WinAPI.MoveWindow(handle, posX, posY, width, height, true);
             }
         }
     }

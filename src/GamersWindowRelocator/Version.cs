@@ -65,6 +65,10 @@ namespace GamersWindowRelocator
 				// Only WebException is caught; other exceptions propagate to the caller.
 				Mensaje.Error(e.Message);
 			}
+			finally
+			{
+				client.Dispose();
+			}
 			return "";
 		}
     }

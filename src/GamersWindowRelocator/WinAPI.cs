@@ -118,23 +118,21 @@ namespace GamersWindowRelocator
         {
             SortedList ventanas;
             ventanas = new SortedList();
-            IntPtr pWnd = new IntPtr();
             Process[] procesos;
             procesos = Process.GetProcesses();
             for (int x = 0; x < procesos.Length; x++)
             {
-                pWnd = procesos[x].MainWindowHandle;
-                int Handle = pWnd.ToInt32();
+                IntPtr pWnd = procesos[x].MainWindowHandle;
                 // A zero handle means the process has no main window.
-                if (Handle > 0)
+                if (pWnd.ToInt32() > 0)
                 {
                     StringBuilder sb = new StringBuilder(512);
-                    GetWindowText(procesos[x].MainWindowHandle, sb, 512);
+                    GetWindowText(pWnd, sb, 512);
                     string title = sb.ToString();
                     // Untitled windows are skipped because Relocate matches by title.
                     if (title.Length > 0)
                     {
-                        ventanas.Add(procesos[x].MainWindowHandle.ToInt64(), title);
+                        ventanas.Add(pWnd.ToInt64(), title);
                     }
                 }
                 procesos[x].Dispose();
@@ -181,11 +179,11 @@ namespace GamersWindowRelocator
             double distancia = 0.0;
             // Large start value so the first screen is always closer.
             double distanciaMinima = 9.9999999999E10;
-            Screen[] salvapantallas = Screen.AllScreens;
+            Screen[] pantallas = Screen.AllScreens;
             // Fallback screen if the list is searched without finding a closer one.
-            Screen principal = salvapantallas[0];
+            Screen pantallaCercana = pantallas[0];
             Point centro = new Point((info.rcWindow.Left + info.rcWindow.Right) / 2, (info.rcWindow.Top + info.rcWindow.Bottom) / 2);
-            foreach (Screen pantalla in salvapantallas)
+            foreach (Screen pantalla in pantallas)
             {
                 // Nearest screen is the one closest to the window's centre; the screen that holds
                 // the centre is at distance zero.
@@ -195,16 +193,16 @@ namespace GamersWindowRelocator
                     );
                 if (distancia < distanciaMinima)
                 {
-                    principal = pantalla;
+                    pantallaCercana = pantalla;
                     distanciaMinima = distancia;
                 }
             }
                        
             // para alinear el window.left con las coordenadas absolutas
-            int posX = principal.Bounds.Left - System.Math.Abs(info.rcClient.Left - info.rcWindow.Left);
+            int posX = pantallaCercana.Bounds.Left - System.Math.Abs(info.rcClient.Left - info.rcWindow.Left);
             // Shifting by the frame offset puts the client area at the screen corner, so the title
             // bar and left border go off screen. E.g. screen at 0, client offset 8 gives posX -8.
-            int posY = principal.Bounds.Top - System.Math.Abs(info.rcClient.Top - info.rcWindow.Top);
+            int posY = pantallaCercana.Bounds.Top - System.Math.Abs(info.rcClient.Top - info.rcWindow.Top);
             int height = info.rcWindow.Bottom - info.rcWindow.Top;
             int width = info.rcWindow.Right - info.rcWindow.Left;
             // The hidden-title move happens when either coordinate differs from the hidden
@@ -218,8 +216,8 @@ namespace GamersWindowRelocator
             }
             if (!tituloNoVisible)  // si los bordes no estan ocultos, alineamos con los bordes transvesales
             {
-				posX = principal.Bounds.Left;
-				posY = principal.Bounds.Top;
+				posX = pantallaCercana.Bounds.Left;
+				posY = pantallaCercana.Bounds.Top;
 				WinAPI.MoveWindow(handle, posX, posY, width, height, true);
             }
         }

@@ -19,13 +19,13 @@ namespace GamersWindowRelocator
 			{
 				// Any difference, older or newer, counts as an update, since the strings are
 				// compared for equality only.
-				if (version != Application.ProductVersion.ToString())
+				if (version != Application.ProductVersion)
 				{
 					if (Mensaje.Informacion("Version " + version + " available\rDo you want to install it?", MessageBoxButtons.YesNo) == DialogResult.Yes)
 					{
-						Process pp = new Process();
-						pp.StartInfo = new ProcessStartInfo(Properties.Settings.Default.URL);
-						pp.Start();
+						Process proceso = new Process();
+						proceso.StartInfo = new ProcessStartInfo(Properties.Settings.Default.URL);
+						proceso.Start();
 						// Exits right after opening the download page so the installer can replace
 						// this program.
 						Application.Exit();
